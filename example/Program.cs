@@ -4,9 +4,7 @@ namespace ZalleDor
 {
     public static class Program
     {
-        /// <summary>
-        /// Loads the watch list beside the settings folder given first, then looks up each call after it.
-        /// </summary>
+        // The settings folder, then the calls to look up.
         public static void Main(string[] args)
         {
             MainWorker.userPathSettings = args[0];

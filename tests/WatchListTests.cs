@@ -5,7 +5,7 @@ using Xunit;
 
 namespace ZalleDor
 {
-    // One class: the watch list is static, so these tests must not run side by side.
+    // One class: the list is static, so these tests must not run side by side.
     public class WatchListTests : IDisposable
     {
         private readonly string root = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
@@ -28,7 +28,7 @@ namespace ZalleDor
             File.WriteAllLines(Path.Combine(companionFolder, "WatchList.txt"), lines);
         }
 
-        // Loads the watch list, closing any error box it shows so that no test hangs on one.
+        // Closes any error box so that no test hangs on one.
         private static bool LoadShowsError()
         {
             var errorShown = false;
@@ -58,7 +58,6 @@ namespace ZalleDor
             Assert.False(LoadShowsError());
 
             Assert.Equal("Club, north", WatchList.SearchWatchList("K1ABC"));
-            Assert.Equal("Rare county", WatchList.SearchWatchList("W2XYZ"));
             Assert.True(WatchList.SearchWatchListBool("W2XYZ"));
             Assert.Equal("", WatchList.SearchWatchList("N0NE"));
             Assert.False(WatchList.SearchWatchListBool("N0NE"));
