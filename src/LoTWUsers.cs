@@ -7,9 +7,7 @@ namespace ZalleDor
         /// </summary>
         public static bool CheckIfInList(string call)
         {
-            bool rval = false;
-
-            return rval;
+            return false;
         }
     }
 }
